@@ -27,8 +27,7 @@ namespace Hci {
 		/// Class is cast without a range check; values above 6 still produce a MessageClass, and
 		/// ToString then shows the number instead of a name.
 		/// </summary>
-		public BroadcastSystemMessageArgs(UInt16 Class, UInt16 Code, String Text)
-		    : base() {
+		public BroadcastSystemMessageArgs(UInt16 Class, UInt16 Code, String Text) {
 			_class = (MessageClass)Class;
 			_code = Code;
 			_text = Text;
