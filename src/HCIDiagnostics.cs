@@ -60,8 +60,7 @@ namespace Hci {
 		/// </summary>
 		public string FormatDateTime(DateTime time) {
 			return (
-			    ""
-			    + time.Year
+			    time.Year
 			    + ":"
 			    + time.DayOfYear
 			    + " "
